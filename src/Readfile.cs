@@ -29,7 +29,7 @@ namespace provaEvento1
                     evento(this, new MyEventArgs(laSource));
                 }
             arr = new ArrayList();
-            stream = new StreamReader(laSource);
+            stream = new StreamReader(laSource != String.Empty ? laSource : sourcefile);
             int i = 0;
             string linea = "";
             while ((linea = stream.ReadLine()) != null)

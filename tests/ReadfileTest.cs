@@ -55,6 +55,7 @@ namespace provaEvento1
             try
             {
                 Assert.Equal("prova.txt", Leggi("uno\n").sourcefile);
+                Assert.Empty(new Readfile("").arr);
             }
             finally
             {
