@@ -11,7 +11,7 @@ namespace provaEvento1
             this.percorso = percorso;
         }
 
-        public string setPath()
+        public string getPath()
         {
             return percorso;
         }

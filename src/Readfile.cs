@@ -61,7 +61,7 @@ namespace provaEvento1
         void changedPath(Object sender, MyEventArgs e)
         {
             // The new path comes from the event arguments, not from laSource directly.
-            sourcefile = e.setPath();
+            sourcefile = e.getPath();
         }
     }
 }
